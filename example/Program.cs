@@ -7,7 +7,8 @@ using UnityEngine;
 
 static class Program
 {
-	// What the player does: "click", "hover" or "leave" an object, then wait the seconds given, if any.
+	// What the player does: "click", "hover" or "leave" an object, then wait the seconds given, if any;
+	// "load" is the example itself loading a level again, to reach the second ending.
 	static readonly string[] play =
 	{
 		"click startButton", "click nextPage",
